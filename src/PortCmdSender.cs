@@ -708,9 +708,9 @@ namespace MultiPanleManager
             {
                 port = new SerialPort(portName);
                 port.DataReceived += new SerialDataReceivedEventHandler(retPort_DataReceived);
-                // The received-data event is not raised until 16 bytes are waiting, more than
-                // either reply length.
-                port.ReceivedBytesThreshold = 16;
+                // The received-data event is raised once 12 bytes are waiting, the length of the
+                // shorter reply, so a lone reply of either length reaches the handler.
+                port.ReceivedBytesThreshold = 12;
                 // This sets the line to 9600 baud, 8 data bits, no parity and 1 stop bit. Every
                 // port created here gets these settings.
                 port.BaudRate = 9600;

@@ -443,8 +443,9 @@ namespace MultiPanleManager
             m_CmdTimeOutTimer.Enabled = true;
 
             // The buffer is cleared before the first request so that stale bytes are not read as a
-            // reply.
+            // reply, and replies are handed to this form until FormClosing detaches it.
             m_cmdSender.ClearBufferData();
+            m_cmdSender.SetReceiveDataHandler(this);
             StartGetTemp();
         }
 
@@ -482,8 +483,10 @@ namespace MultiPanleManager
         }
         private byte[] GetTempCode()
         {
+            // ParseBoardIdToCell gives a 1-based cell, and GetCommonCmdCodes takes 0-based rows and
+            // columns.
             Cell cell = PortCmdSender.ParseBoardIdToCell(m_nextBoard);
-            byte[] codes = m_cmdSender.GetCommonCmdCodes(EnumCmdList.GetTemp, cell.row, cell.col, cell.row, cell.col);
+            byte[] codes = m_cmdSender.GetCommonCmdCodes(EnumCmdList.GetTemp, cell.row - 1, cell.col - 1, cell.row - 1, cell.col - 1);
             return codes;
         }
 
@@ -600,11 +603,15 @@ namespace MultiPanleManager
 
         /// <summary>
         /// A single-ID board is mapped to a cell. In row-and-column mode, vertical is the row and
-        /// horizontal is the column, and both are shifted to start at 0.
+        /// horizontal is the column. Either way the cell is shifted to start at 0.
         /// </summary>
         private Cell getBoardId()
         {
-            if (m_cmdSender.CurCmdType == CmdType.SingleBoardId) return PortCmdSender.ParseBoardIdToCell((int)numBoardId.Value);
+            if (m_cmdSender.CurCmdType == CmdType.SingleBoardId)
+            {
+                Cell cell = PortCmdSender.ParseBoardIdToCell((int)numBoardId.Value);
+                return new Cell(cell.row - 1, cell.col - 1);
+            }
             else
             {
                 //垂直代表行， 水平代表列

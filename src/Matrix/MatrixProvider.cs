@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MultiPanleManager.Matrix;
-using MultiPanleManager.My_Component.DVI;
 
 
 namespace MultiPanleManager.Matrix

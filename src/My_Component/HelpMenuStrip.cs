@@ -30,8 +30,8 @@ namespace MultiPanleManager.My_Component
         public HelpMenuStrip()
         {
             InitializeComponent();
-            // The about entry starts hidden and ChangeMenuItemState hides it again, so as shown it
-            // never appears.
+            // The about entry starts hidden, and ChangeMenuItemState shows it with the language
+            // entry.
             btnAbout.Visible = false;
         }
 
@@ -93,13 +93,13 @@ namespace MultiPanleManager.My_Component
         }
 
         /// <summary>
-        /// Each click on any item toggles the language entry, so a help click opens the drop-down
-        /// and a later click closes it.
+        /// Each click on any item toggles the language and about entries together, so a help click
+        /// opens the drop-down and a later click closes it.
         /// </summary>
         private void ChangeMenuItemState()
         {
-            btnAbout.Visible = false;
             btnLanguage.Visible = !btnLanguage.Visible;
+            btnAbout.Visible = btnLanguage.Visible;
         }
 
         private void btnHelp_Paint(object sender, PaintEventArgs e)

@@ -1,0 +1,83 @@
+namespace MultiPanleManager
+{
+    /// <summary>
+    /// The texts of the user interface in one language; CN_Resource and EN_Resource implement it.
+    /// </summary>
+    public interface ILanguageResouce
+    {
+        string PortErrorTip();
+        string getMainTile();
+        string getFile();
+        string getSysCon();
+        string getHelp();
+        string getDown();
+        string getUp();
+        string getLeft();
+        string getRight();
+        string getConfirm();
+        string getMenu();
+        string getReturn();
+        string getSingalType();
+        string getExec();
+        string getSplitJoin();
+        string getDisintegrate();
+        string getOpenPort();
+        string getClosePort();
+        string getPowerOn();
+        string getPowerOff();
+        string getOpenAll();
+        string getCloseAll();
+        string getAdjustPic();
+        string getSaveCon();
+        string getShieldEdge();
+        string getOpenShieldEdge();
+        string getCloseShieldEdge();
+        string getScreenWidth();
+        string getScreenHeight();
+        string getLeftEdge();
+        string getRightEdge();
+        string getTopEdge();
+        string getBottomEdge();
+        string getUnit();
+        string getMm();
+        string getApply();
+        string getScene();
+        string getSelectScene();
+        string getApplyScene();
+        string getSaveScene();
+        string getDelScene();
+        string getNewScene();
+        string getAddScene();
+        string getLogo();
+        string getVesion();
+        string getAdmin();
+        string getExit();
+        string getTempFeedback();
+        string getBoardID();
+        string getParamAdjust();
+        string getComConfig();
+        string getVideoSetting();
+        string getSaveSetting();
+        string getAbout();
+        string getDebug();
+        string SelectPortError();
+        string ClosePortError();
+        string ModPassword();
+        string getTransMatrix();
+        string getSave();
+        string getCancel();
+        string getOK();
+        string getDVIMatrixSwitch();
+        string getVGAMatrixSwitch();
+        string getVideoMatrixSwitch();
+        string getHDMIMatrixSwitch();
+        string getSwitchTo();
+        string getHexMatrixSwitch();
+        string getQuitConfirm();
+        string getMatrixInput();
+        string getFactoryMode1();
+        string getFactoryMode2();
+        string GetJointConfig();
+        string NonAtomization();
+    }
+}
