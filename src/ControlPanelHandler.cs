@@ -86,13 +86,14 @@ namespace MultiPanleManager
         {
 			// Any existing entry lying wholly inside the new range is dropped first. Entries that
 			// only partly overlap stay, and the new entry, added last, wins in GetCellSingalType
-			// because that lookup searches from the end.
+			// because that lookup searches from the end. A copy of the range is stored, since the
+			// caller's range may be the live selection, which changes with the next drag.
 			for (int i = m_panelSingalList.Count - 1; i >= 0; i--)
 			{
 				if (range.isContains(m_panelSingalList[i].range))
 					m_panelSingalList.Remove(m_panelSingalList[i]);
 			}
-			m_panelSingalList.Add(new RangeSingal(range, type));
+			m_panelSingalList.Add(new RangeSingal(Range.CreateFrom(range), type));
         }
         /// <summary>
         /// 重绘

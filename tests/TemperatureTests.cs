@@ -13,13 +13,25 @@ namespace MultiPanleManager.Tests
         private readonly PictureBox m_wall = NewWall();
         private ControlPanelHandler m_handler;
         private PortCmdSender m_sender;
+        private TemperatureForm m_form;
 
         private TemperatureForm NewForm(CmdType cmdType)
         {
             m_handler = new ControlPanelHandler(m_wall);
             m_sender = new PortCmdSender(m_handler);
             m_sender.CurCmdType = cmdType;
-            return new TemperatureForm(m_handler, m_sender);
+            m_form = new TemperatureForm(m_handler, m_sender);
+            return m_form;
+        }
+
+        /// <summary>
+        /// Closing the window stops its polling.
+        /// </summary>
+        public override void Dispose()
+        {
+            if (m_form.Visible)
+                m_form.Close();
+            base.Dispose();
         }
 
         private static string[] Temperatures(TemperatureForm form)
