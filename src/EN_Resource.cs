@@ -132,12 +132,12 @@ namespace MultiPanleManager
 
         public string getOpenShieldEdge()
         {
-            return "Edge Shielding On";
+            return "Edge Shield On";
         }
 
         public string getCloseShieldEdge()
         {
-            return "Edge Shielding Off";
+            return "Edge Shield Off";
         }
 
         public string getScreenWidth()
