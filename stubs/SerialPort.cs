@@ -19,6 +19,7 @@ namespace System.IO.Ports
 
         // The wall is one device, so what it was told outlives any one SerialPort object.
         private static readonly Dictionary<int, int> s_temperatures = new Dictionary<int, int>();
+        private static readonly object s_logLock = new object();
 
         private readonly List<byte> m_inBuffer = new List<byte>();
         private readonly int m_wallRows = ReadWallSize("WALL_ROWS");
@@ -88,7 +89,7 @@ namespace System.IO.Ports
             StringBuilder line = new StringBuilder(PortName);
             foreach (byte b in frame)
                 line.Append(' ').Append(b.ToString("X2"));
-            lock (s_temperatures)
+            lock (s_logLock)
             {
                 File.AppendAllText(LOG_FILE, line.ToString() + Environment.NewLine);
             }
