@@ -669,7 +669,7 @@ namespace MultiPanleManager
             
             if (m_tbDebug != null)
             {
-                m_tbDebug.AppendText("指令码：" + GetBytesString(sendDatas) + "  串口为：" + port.PortName + Environment.NewLine);
+                AppendDebugText("指令码：" + GetBytesString(sendDatas) + "  串口为：" + port.PortName + Environment.NewLine);
             }
             try
             {
@@ -736,7 +736,7 @@ namespace MultiPanleManager
             int bytesLen = port.BytesToRead;
             if (m_tbDebug != null)
             {
-                m_tbDebug.AppendText("收到指令：");
+                AppendDebugText("收到指令：");
             }
             // A reply is expected to be 14 bytes in block mode and 12 in single-board mode.
             int totalLength = m_curCmdType == CmdType.ComposeBoardId ? 14 : 12;
@@ -747,12 +747,12 @@ namespace MultiPanleManager
             {
                 if (m_tbDebug != null)
                 {
-                    m_tbDebug.AppendText("指令位数为 " + bytesLen + " 位");
+                    AppendDebugText("指令位数为 " + bytesLen + " 位");
                     if (bytesLen > 0)
                     {
                         byte[] datas = new byte[bytesLen];
                         port.Read(datas, 0, bytesLen);
-                        m_tbDebug.AppendText(GetBytesString(datas));
+                        AppendDebugText(GetBytesString(datas));
                     }
                 }
             }
@@ -781,7 +781,7 @@ namespace MultiPanleManager
 
                 if (m_tbDebug != null)
                 {
-                    m_tbDebug.AppendText(GetBytesString(datas));
+                    AppendDebugText(GetBytesString(datas));
                 }
                 if(m_handler !=null)
                 m_handler.HandlerData(datas);
@@ -791,6 +791,17 @@ namespace MultiPanleManager
         }
 
         private TextBox m_tbDebug = null;
+        /// <summary>
+        /// Replies and the temperature window's timers send from threads other than the UI
+        /// thread, so the debug box is written on the thread that owns it.
+        /// </summary>
+        private void AppendDebugText(string text)
+        {
+            if (m_tbDebug.InvokeRequired)
+                m_tbDebug.BeginInvoke(new Action<string>(m_tbDebug.AppendText), text);
+            else
+                m_tbDebug.AppendText(text);
+        }
         public void StartDebug(TextBox tbDebug)
         {
             m_tbDebug = tbDebug;

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,12 +26,14 @@ namespace MultiPanleManager.Tests
         }
 
         /// <summary>
-        /// Closing the window stops its polling.
+        /// Closing the window stops its polling; a reply still being handled pauses 350 ms before
+        /// it asks the next board, and is let finish before the next test resets the wall.
         /// </summary>
         public override void Dispose()
         {
             if (m_form.Visible)
                 m_form.Close();
+            Thread.Sleep(400);
             base.Dispose();
         }
 
@@ -66,6 +69,28 @@ namespace MultiPanleManager.Tests
             SetTemperature(form, 2, 22);
 
             Assert.True(done, string.Join(" ", Temperatures(form)));
+        }
+
+        [Fact]
+        public void DebugBoxShowsThePollWrittenOnItsOwnThread()
+        {
+            SysConfigManager.Row = 1;
+            SysConfigManager.Col = 2;
+            SetWall(1, 2);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            TextBox debug = new TextBox { Multiline = true };
+            form.Controls.Add(debug);
+            Thread owner = Thread.CurrentThread;
+            bool writtenElsewhere = false;
+            debug.TextChanged += delegate { writtenElsewhere |= Thread.CurrentThread != owner; };
+            m_sender.StartDebug(debug);
+
+            form.Show();
+            bool done = WaitFor(() => debug.Text.Contains("收到指令：AA BB 02 02 21 01 01 16 "), 5000);
+            m_sender.EndDebug();
+
+            Assert.True(done, debug.Text);
+            Assert.False(writtenElsewhere);
         }
 
         [Fact]
