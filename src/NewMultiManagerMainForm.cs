@@ -53,6 +53,7 @@ namespace MultiPanleManager
                 m_scenes = config.scenes;
             }
             singalTypeController.init(m_conHandler, m_cmdSender);
+            singalTypeController.ResetLan();
             systemConfigController.Init(m_conHandler, m_cmdSender, singalTypeController);
             systemConfigController.AddModelChangedListener(singalTypeController);
             systemConfigController.invisibleByNew019();

@@ -89,9 +89,9 @@ namespace MultiPanleManager
 
             TreeHelper.TreeCopy(treeView1);
 
-            // Disposing ends the modal dialog after the tree has been handed over, so the caller's
-            // ShowDialog returns.
-            this.Dispose();
+            // Closing ends the modal dialog after the tree has been handed over, so the caller's
+            // ShowDialog returns and its window is enabled again.
+            this.Close();
         }
 
         private void SysConfig_Load(object sender, EventArgs e)

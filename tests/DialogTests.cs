@@ -69,24 +69,6 @@ namespace MultiPanleManager.Tests
         }
 
         [Fact]
-        public void WallSizeSetsRowsColumnsAndTheScreenTree()
-        {
-            SysConfig form = new SysConfig();
-            form.Show();
-
-            Get<NumericUpDown>(form, "numRow").Value = 3;
-            Get<NumericUpDown>(form, "numCol").Value = 4;
-            Click(Get<Control>(form, "btnOk"));
-
-            Assert.Equal(3, SysConfigManager.Row);
-            Assert.Equal(4, SysConfigManager.Col);
-            TreeNodeCollection screens = SysConfigManager.MyTreeViewSave.Nodes[0].Nodes;
-            Assert.Equal(12, screens.Count);
-            Assert.Equal("12号屏", screens[11].Text);
-            Assert.Equal("12", screens[11].Tag);
-        }
-
-        [Fact]
         public void IscOnGoesToEachBoardOfAPartialSelectionInV104()
         {
             m_sender.CurCmdType = CmdType.SingleBoardId;

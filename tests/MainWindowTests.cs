@@ -143,6 +143,7 @@ namespace MultiPanleManager.Tests
             Assert.Equal(CmdType.SingleBoardId, m_sender.CurCmdType);
             Assert.Equal(CmdModel.New019, m_sender.CurModel);
             Assert.True(Language.isEn());
+            Assert.Equal("Signal Type", Get<Label>(Control<Control>("singalTypeController"), "lblSingalType").Text);
             Assert.Equal(new object[] { "night" }, Control<ComboBox>("cmbScene").Items.Cast<object>());
         }
 
@@ -223,6 +224,27 @@ namespace MultiPanleManager.Tests
             Assert.Equal("Signal Type", Get<Label>(Control<Control>("singalTypeController"), "lblSingalType").Text);
             Assert.Equal("Board ID Assignment", Get<ButtonWithRadio>(Control<Control>("systemConfigController"), "btnBoardAssign").ButtonText);
             Assert.Equal("Send To Screen", Get<ToolStripMenuItem>(Control<Control>("transMatrixController"), "TsmItem").Text);
+        }
+
+        [Fact]
+        public void WallSizeSetsRowsColumnsAndTheScreenTreeAndFreesTheWindow()
+        {
+            Press("btnTabSysCon");
+            Answering<SysConfig>(() => PressOnPanel("systemConfigController", "btnJointConfig"), form =>
+            {
+                Get<NumericUpDown>(form, "numRow").Value = 3;
+                Get<NumericUpDown>(form, "numCol").Value = 4;
+                Click(Get<Control>(form, "btnOk"));
+            });
+
+            Assert.Equal(3, SysConfigManager.Row);
+            Assert.Equal(4, SysConfigManager.Col);
+            Assert.Equal(3, Handler().GetRowCount());
+            TreeNodeCollection screens = SysConfigManager.MyTreeViewSave.Nodes[0].Nodes;
+            Assert.Equal(12, screens.Count);
+            Assert.Equal("12号屏", screens[11].Text);
+            Assert.Equal("12", screens[11].Tag);
+            Assert.True(m_main.Enabled);
         }
 
         [Fact]
