@@ -125,6 +125,9 @@ namespace MultiPanleManager.Tests
             Language.setLan(LAN.EN);
             Control<ComboBox>("cmbScene").Text = "night";
             Press("btnAddScene");
+            Control<ComboBox>("cmbScene").Text = "day";
+            Press("btnAddScene");
+            Press("btnDelScene");
             Press("btnSaveCon");
             m_main.Dispose();
             SysConfigManager.Row = 5;
