@@ -211,6 +211,7 @@ namespace MultiPanleManager
             DrawLines(memG);
             DrawMergedRange(memG);
             DrawPanelsType(memG);
+            memG.Dispose();
             e.Graphics.DrawImage(m_bufferedMap, 0, 0);
         }
         /// <summary>
@@ -300,6 +301,7 @@ namespace MultiPanleManager
                 g.DrawString(row.ToString(), font, fontBrush,
                     new RectangleF(rect.X, rect.Y, rect.Width, rect.Height), format);
             }
+            font.Dispose();
 		}
 		private int GetCellSingalType(int row ,int col)
 		{

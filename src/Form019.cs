@@ -29,11 +29,9 @@ namespace MultiPanleManager
             m_cmdSender.SendCmd(EnumCmdList.MouseDownDirUp);
         }
 
-        /// <summary>
-        /// Pressing Up sends a down command, but releasing it sends nothing.
-        /// </summary>
         private void btnPanelUp_MouseUp(object sender, MouseEventArgs e)
         {
+            m_cmdSender.SendCmd(EnumCmdList.MouseUpDirUp);
         }
 
         private void btnPanelLeft_MouseDown(object sender, MouseEventArgs e)
@@ -73,7 +71,7 @@ namespace MultiPanleManager
 
         private void btnPanelRight_MouseUp(object sender, MouseEventArgs e)
         {
-            m_cmdSender.SendCmd(EnumCmdList.MouseUpDirDown);
+            m_cmdSender.SendCmd(EnumCmdList.MouseUpDirRight);
         }
 
         private void btnPanelMenu_MouseDown(object sender, MouseEventArgs e)

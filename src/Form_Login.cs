@@ -78,7 +78,8 @@ namespace MultiPanleManager
             bool value = false;
             ConfigureDataSet.LoginDataTable t = configureDataSet.Login;
             DataRow[] rows = t.Select("Name='" + userName.Replace("'", "''") + "' and   Password='" + passWord.Replace("'", "''") + "'");
-            if (rows.Length == 1)
+            // Select compares without regard to case, so the password is compared again exactly.
+            if (rows.Length == 1 && rows[0]["Password"].ToString() == passWord)
             {
                 _Level = rows[0]["Level"].ToString();
                 value = true;

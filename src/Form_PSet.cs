@@ -227,6 +227,8 @@ namespace MultiPanleManager
 
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
+            if (treeView1.SelectedNode == null)
+                return;
             MyNode node = (MyNode)treeView1.SelectedNode;
             node.ToolTipText = textBox1.Text.Trim();
             node.Description = textBox1.Text.Trim();

@@ -57,7 +57,7 @@ namespace MultiPanleManager
             numGCurve.Enabled = m_param.IsISCMode;
             numGOffset.Enabled = m_param.IsISCMode;
             btnSaveISC.Enabled = m_param.IsISCMode;
-
+            selectedEnable();
         }
 
         private string GetOn()
@@ -87,6 +87,10 @@ namespace MultiPanleManager
 
         private void SendCmd(int type, int para)
         {
+            // Load restores the saved values into the controls before m_isInited is set; their
+            // change handlers send nothing then.
+            if (!m_isInited)
+                return;
             byte[] bCmd = PortCmdSender.GetCommonCmdCodes(m_cmdSender.CurCmdType);
 
             Range range = m_paneInfo.GetSelectedRange();
@@ -173,8 +177,7 @@ namespace MultiPanleManager
         private void cmbPattern_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Load sets SelectedIndex before m_isInited is true, so restoring the saved pattern
-            // sends no command. The numeric controls have no such guard, so their ValueChanged
-            // handlers can send commands while Load is restoring them.
+            // sends no command.
             if (!m_isInited)
                 return;
 
@@ -280,7 +283,7 @@ namespace MultiPanleManager
                 btnModeOnOff.Text = GetOn();
 
             // Restores the saved values into the controls; this must come before m_isInited is set
-            // so the pattern is not re-sent.
+            // so the values are not re-sent.
             cmbPattern.SelectedIndex = (int)m_param.Pattern;
             numBOffset.Value = m_param.BOffset;
             numBCurve.Value = m_param.BlueCurve;

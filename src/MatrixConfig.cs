@@ -606,9 +606,10 @@ namespace MultiPanleManager
             int dataBits = int.Parse(txtDataPos.Text);
             int matrixId = int.Parse(txtMatrixId.Text);
 
-            // Only upper bounds are checked; zero and negative values still pass. MaxLength caps
-            // typed input at 1, 2 and 3 digits, yet pasted text can still be longer.
-            if (inChannelCount > 99 || outChannelCount > 99 || dataBits > 9 || matrixId > 255) {
+            // Channel counts run from 1 to 99 and a serial line has 5 to 8 data bits. MaxLength
+            // caps typed input at 1, 2 and 3 digits, yet pasted text can still be longer.
+            if (inChannelCount > 99 || outChannelCount > 99 || dataBits > 8 || matrixId > 255
+                || inChannelCount < 1 || outChannelCount < 1 || dataBits < 5) {
                 MessageBox.Show(Language.isEn() ? "error number" : "错误的数字，请重新输入") ;
                 return;
             }

@@ -444,7 +444,7 @@ namespace MultiPanleManager
         /// </summary>
         /// <param name="cmdId"></param>
         /// <param name="range"></param>
-        private void SendRangeCmd(EnumCmdList cmdId, Range range)
+        private bool SendRangeCmd(EnumCmdList cmdId, Range range)
         {
             byte selectedWidth, selectedHeight;
             if (m_curCmdType == CmdType.SingleBoardId)
@@ -471,7 +471,9 @@ namespace MultiPanleManager
                             cmdDatas[7] = (byte)((row - range.rowFrom) * selectedWidth + (col - range.colFrom) + 1);//id列表
                             cmdDatas[cmdDatas.Length - 1] = GetCheckCode(cmdDatas);
                         }
-                        SendCmdDirectly(cmdDatas);
+                        // Sending stops at the first frame the port fails to write.
+                        if (!SendCmdDirectly(cmdDatas))
+                            return false;
                         System.Threading.Thread.Sleep(100);
                         
                     }
@@ -482,10 +484,12 @@ namespace MultiPanleManager
             else
             {               
                 byte[] cmdDatas = GetCommonCmdCodes(cmdId, range.rowFrom , range.colFrom ,range.rowTo,range.colTo );
-                SendCmdDirectly(cmdDatas);
+                if (!SendCmdDirectly(cmdDatas))
+                    return false;
                 System.Threading.Thread.Sleep(100);
 
             }
+            return true;
         }
         /// <summary>
         /// 发送一个场景
@@ -502,17 +506,20 @@ namespace MultiPanleManager
                 // The signal name must match an EnumCmdList member, ignoring case. Otherwise
                 // Enum.Parse throws and the rest of the scene is not sent.
                 EnumCmdList cmdId = (EnumCmdList)Enum.Parse(typeof(EnumCmdList), rs.singal.ToString(),true);
-                SendRangeCmd(cmdId,rs.range);
+                if (!SendRangeCmd(cmdId,rs.range))
+                    return false;
                 System.Threading.Thread.Sleep(200);
             }
             // The end row and column 15,15 make the whole-wall test pass for any wall up to 16 by
             // 16. The frame then goes out as a broadcast that undoes every split.
             byte[] disIntegrateTable = GetCommonCmdCodes(EnumCmdList.Disintegrate, 0, 0, 15, 15);
-            SendCmdDirectly(disIntegrateTable);
+            if (!SendCmdDirectly(disIntegrateTable))
+                return false;
             System.Threading.Thread.Sleep(100);
             foreach (Range range in scene.mergedRanges)
             {
-                SendRangeCmd(EnumCmdList.Split, range);
+                if (!SendRangeCmd(EnumCmdList.Split, range))
+                    return false;
                 System.Threading.Thread.Sleep(100);
             }
             return true;  
@@ -538,10 +545,11 @@ namespace MultiPanleManager
             
             byte[] cmdDatas;
 
-            // A whole-wall command, other than Split, goes out as one broadcast frame.
+            // A whole-wall command, other than Split and the factory modes (which have no frame of
+            // their own and are expanded below), goes out as one broadcast frame.
             // BoardIdAssign always goes out as a single frame for the selected range, whatever the
             // mode.
-            if ((isSelectedAll && cmdId!=EnumCmdList.Split ) || (cmdId==EnumCmdList.BoardIdAssign)  )
+            if ((isSelectedAll && cmdId!=EnumCmdList.Split && cmdId!=EnumCmdList.Factory_Mode1 && cmdId!=EnumCmdList.Factory_Mode2) || (cmdId==EnumCmdList.BoardIdAssign)  )
             {
                 cmdDatas = GetCommonCmdCodes(cmdId, m_panelInfo.GetSelectedRange().rowFrom,
                    m_panelInfo.GetSelectedRange().colFrom,
@@ -578,7 +586,9 @@ namespace MultiPanleManager
             }
 
             Range range = m_panelInfo.GetSelectedRange();
-            if (m_curCmdType == CmdType.SingleBoardId)
+            // A whole-wall factory mode takes the range branch below, whose frames name the whole
+            // wall, so it goes out as broadcasts in either mode.
+            if (m_curCmdType == CmdType.SingleBoardId && (!isSelectedAll || cmdId == EnumCmdList.Split))
             {
                 for (int row = range.rowFrom; row <= range.rowTo; row++)
                 {
@@ -872,9 +882,10 @@ namespace MultiPanleManager
             if (handler == null)
             {
                 // Removing the handler also drops any unread input, so stale bytes are not given
-                // to the next handler. GetPortByName returns null when no port name is set.
+                // to the next handler. A port that is not chosen or not open holds no input.
                 SerialPort port = GetPortByName(m_curPortName);
-                port.DiscardInBuffer();
+                if (port != null && port.IsOpen)
+                    port.DiscardInBuffer();
             }
         }
         /// <summary>
@@ -883,7 +894,8 @@ namespace MultiPanleManager
         public void ClearBufferData()
         {
             SerialPort port = GetPortByName(m_curPortName);
-            port.DiscardInBuffer();
+            if (port != null && port.IsOpen)
+                port.DiscardInBuffer();
         }
 
         private IPanelInfo m_panelInfo = null;

@@ -74,10 +74,11 @@ namespace MultiPanleManager
         //进入选择逻辑
         public void EnterLogic(int x, int y)
         {
+            // A press past the last row or column misses the grid and starts no selection.
+            if (GetRowByY(y) == -1 || GetColByX(x) == -1)
+                return;
             m_isInLogic = true;
 
-            // Not checked for -1 here, so a press outside the grid starts a selection with row or
-            // col set to -1.
             m_startCell.row = m_curCell.row = GetRowByY(y);
             m_startCell.col = m_curCell.col = GetColByX(x);
 

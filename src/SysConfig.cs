@@ -90,7 +90,8 @@ namespace MultiPanleManager
             TreeHelper.TreeCopy(treeView1);
 
             // Closing ends the modal dialog after the tree has been handed over, so the caller's
-            // ShowDialog returns and its window is enabled again.
+            // ShowDialog returns OK and its window is enabled again.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

@@ -31,6 +31,7 @@ namespace MultiPanleManager
         private NumericUpDown numHBoard;
         private Label hLabel;
         private int m_timeoutBoardId = -2;
+        private readonly object m_pollLock = new object();
         private IPanelInfo m_panelInfo;
         private ICmdSender m_cmdSender;
 
@@ -358,9 +359,10 @@ namespace MultiPanleManager
                 // In row-and-column mode the single-ID column is removed, so the temperature moves
                 // to column index 2.
                 dgTemperature.Columns.Remove("BoardId");
-                for (int i = 0; i < SysConfigManager.Col; i++)
+                // Rows go row by row, like the board ids the replies carry.
+                for (int i = 0; i < SysConfigManager.Row; i++)
                 {
-                    for (int j = 0; j < SysConfigManager.Row; j++)
+                    for (int j = 0; j < SysConfigManager.Col; j++)
                     {
                         object[] rowArr = { i + 1, j + 1, temp };
                         dgTemperature.Rows.Add(rowArr);
@@ -455,12 +457,14 @@ namespace MultiPanleManager
         /// </summary>
         private void m_CmdTimeOutTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            // A cursor of 0 or -1 means no request is pending.
-            if (m_nextBoard < 1 || m_nextBoard > SysConfigManager.Col * SysConfigManager.Row) return;
-            if (m_nextBoard != m_timeoutBoardId) return;
-            Console.WriteLine("板号：" + m_nextBoard + "超时");
-            SendNextTemp();
-            
+            lock (m_pollLock)
+            {
+                // A cursor of 0 or -1 means no request is pending.
+                if (m_nextBoard < 1 || m_nextBoard > SysConfigManager.Col * SysConfigManager.Row) return;
+                if (m_nextBoard != m_timeoutBoardId) return;
+                Console.WriteLine("板号：" + m_nextBoard + "超时");
+                SendNextTemp();
+            }
         }
 
         /// <summary>
@@ -529,11 +533,18 @@ namespace MultiPanleManager
         }
 
         /// <summary>
-        /// This is called with each reply frame. Checking stops the timeout timer, and on a good
-        /// frame the value is written to the grid and the next board is polled.
+        /// This is called with each reply frame. A reply to the board in flight stops the timeout
+        /// timer, a good frame's value is written to the grid, and the next board is polled.
         /// </summary>
         public void HandlerData(byte[] datas)
         {
+            // The reply and the timeout run on different threads: whichever claims the board in
+            // flight first moves the poll on, and a reply that comes after the timeout is dropped.
+            lock (m_pollLock)
+            {
+                if (m_nextBoard != m_timeoutBoardId) return;
+                m_timeoutBoardId = -2;
+            }
             m_CmdTimeOutTimer.Enabled = false;
 
             // A reply is 14 bytes when boards are addressed by row and column and 12 bytes when
@@ -542,6 +553,7 @@ namespace MultiPanleManager
             if (datas == null || datas.Length !=len)
             {
                 MessageBox.Show("数据传输出错，无法获取当前显示屏温度");
+                SendNextTemp();
                 return;
             }
             byte checkCode = PortCmdSender.GetCheckCode(datas);
@@ -557,8 +569,7 @@ namespace MultiPanleManager
             // Byte 6 is the sign, where 1 means at or above zero, and byte 7 is the magnitude, so
             // 1 and 25 read "25℃" and any other sign byte with 25 reads "-25℃".
             string temp = datas[6] == 1 ? datas[7].ToString() + "℃" : "-" + datas[7].ToString() + "℃";
-            // A reply naming a board outside the table is dropped without moving on, so polling
-            // waits for the timeout timer to advance it.
+            // A reply naming a board outside the table is dropped, and the poll moves on.
             if (index < dgTemperature.Rows.Count && index >= 0)
             {
                 dgTemperature.Rows[index].Cells[dgTemperature.Rows[index].Cells.Count - 1].Value = temp;
@@ -567,6 +578,8 @@ namespace MultiPanleManager
                 Thread.Sleep(CMDDELAY);
                 SendNextTemp();
             }
+            else
+                SendNextTemp();
         }
 
         private void TemperatureForm_FormClosing(object sender, FormClosingEventArgs e)

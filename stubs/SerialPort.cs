@@ -65,6 +65,8 @@ namespace System.IO.Ports
 
         public void DiscardInBuffer()
         {
+            if (!IsOpen)
+                throw new InvalidOperationException("The port is closed.");
             lock (m_inBuffer) { m_inBuffer.Clear(); }
         }
 

@@ -84,6 +84,30 @@ namespace MultiPanleManager.Tests
         }
 
         [Fact]
+        public void PressPastTheLastColumnKeepsTheSelection()
+        {
+            // 503 pixels of cells make five columns of 100 and 3 pixels that are no cell.
+            m_wall.Width = 533;
+            Drag(m_wall, 1, 1, 2, 2);
+
+            MouseDown(m_wall, 532, 70);
+            MouseUp(m_wall, 532, 70);
+
+            Assert.Equal("(1,1)-(2,2)", m_handler.GetSelectedRange().ToString());
+        }
+
+        [Fact]
+        public void SceneThatCannotBeSentReportsIt()
+        {
+            Scene scene = new Scene();
+            scene.boardSingalList.Add(new RangeSingal(Block(0, 0, 1, 1), EnumSingalSrc.VGA));
+            m_sender.CurPortName = "COM2";
+
+            Assert.False(m_sender.SendCmd(scene));
+            Assert.Empty(Log());
+        }
+
+        [Fact]
         public void MergedBlocksStayApartAndSplittingCarvesThem()
         {
             // A new block cuts the part it covers out of an older one.

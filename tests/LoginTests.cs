@@ -42,6 +42,9 @@ namespace MultiPanleManager.Tests
         public void WrongPasswordIsRefused()
         {
             Assert.Equal(new[] { "用户名或密码不正确,请输入正确的用户名密码！" }, LogIn("admin", "124"));
+            // A password differs in the case of its letters too.
+            Get<ConfigureDataSet>(m_login, "configureDataSet").Login.Rows.Add("operator", "Pass1", "user");
+            Assert.Equal(new[] { "用户名或密码不正确,请输入正确的用户名密码！" }, LogIn("operator", "pass1"));
 
             Assert.True(m_login.Visible);
             Assert.Null(MainWindow());

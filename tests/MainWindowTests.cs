@@ -115,6 +115,26 @@ namespace MultiPanleManager.Tests
         }
 
         [Fact]
+        public void FactoryModeOnTheWholeWallGoesOutAsBroadcasts()
+        {
+            Drag(m_wall, 0, 0, 4, 4);
+
+            Press("btnFactoryMode1");
+            m_sender.CurCmdType = CmdType.SingleBoardId;
+            Press("btnFactoryMode2");
+
+            // Compose mode names the whole wall 0,0 to FF,FF; single-board mode names board 0.
+            int[][] mode1 = {
+                new[] { 0x17, 0x00, 0x00, 0x00 }, new[] { 0x17, 0x01, 0x00, 0x00 }, new[] { 0x2C, 0x00, 0x00, 0x01 },
+                new[] { 0x2C, 0x00, 0x00, 0x05 }, new[] { 0x2C, 0x00, 0x00, 0x03 } };
+            int[][] mode2 = (int[][])mode1.Clone();
+            mode2[3] = new[] { 0x2C, 0x00, 0x00, 0x08 };
+            Assert.Equal(mode1.Select(p => Block(0, 0, 0xFF, 0xFF, p.Concat(new[] { 0x55, 0x55, 0x55 }).ToArray()))
+                .Concat(mode2.Select(p => Frame(new[] { 0xAA, 0xBB, 0x02, 0x00 }.Concat(p).Concat(new[] { 0x55, 0x55, 0x55 }).ToArray()))),
+                Log());
+        }
+
+        [Fact]
         public void SavedConfigurationComesBackAtTheNextLogin()
         {
             SysConfigManager.Row = 3;
@@ -232,7 +252,13 @@ namespace MultiPanleManager.Tests
         [Fact]
         public void WallSizeSetsRowsColumnsAndTheScreenTreeAndFreesTheWindow()
         {
+            Drag(m_wall, 1, 1, 2, 2);
+            Execute("VGA");
             Press("btnTabSysCon");
+            // Cancelled, the dialog keeps the sources on the wall.
+            Answering<SysConfig>(() => PressOnPanel("systemConfigController", "btnJointConfig"),
+                form => Click(Get<Control>(form, "btnCacnel")));
+            Assert.Single(Handler().GetSingalList());
             Answering<SysConfig>(() => PressOnPanel("systemConfigController", "btnJointConfig"), form =>
             {
                 Get<NumericUpDown>(form, "numRow").Value = 3;
@@ -247,6 +273,7 @@ namespace MultiPanleManager.Tests
             Assert.Equal(12, screens.Count);
             Assert.Equal("12号屏", screens[11].Text);
             Assert.Equal("12", screens[11].Tag);
+            Assert.Empty(Handler().GetSingalList());
             Assert.True(m_main.Enabled);
         }
 

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Forms;
+using MultiPanleManager.Matrix;
 using MultiPanleManager.My_Component;
 using Xunit;
 
@@ -63,6 +65,29 @@ namespace MultiPanleManager.Tests
             Assert.Equal(new[] {
                 Line(0xC2, 9, 0, 6, 0x2C), Line(0xC2, 9, 0, 7, 0x2C),
                 Line(0xC2, 9, 0, 11, 0x2C), Line(0xC2, 9, 0, 12, 0x2C) }, Log());
+        }
+
+        [Fact]
+        public void InputListsFollowTheConfiguredInputCount()
+        {
+            MatrixPortConfig conf = new MatrixPortConfig();
+            conf.InChannelCount = 16;
+            MatrixManager manager = new MatrixManager(new PortCmdSender(new ControlPanelHandler(m_wall)));
+
+            manager.initConfig(conf);
+
+            Assert.Equal(16, manager.CurrentMatrixProvider().GetVideoInDataList().Count);
+        }
+
+        [Fact]
+        public void DescriptionTypedBeforeAScreenIsPickedChangesNoScreen()
+        {
+            Form_PSet form = new Form_PSet();
+            form.Init(new PortCmdSender(new ControlPanelHandler(m_wall)), SysConfigManager.matrixConfig);
+
+            Get<TextBox>(form, "textBox1").Text = "lobby";
+
+            Assert.All(form.treeView1.Nodes[0].Nodes.Cast<MyNode>(), node => Assert.Equal("", node.Description));
         }
 
         [Fact]

@@ -61,14 +61,55 @@ namespace MultiPanleManager.Tests
             SysConfigManager.Col = 3;
             SetWall(2, 3);
             TemperatureForm form = NewForm(cmdType);
-            SetTemperature(form, 2, 55);
+            SetTemperature(form, 3, 55);
 
             form.Show();
-            string[] expected = { "21℃", "55℃", "23℃", "24℃", "25℃", "26℃" };
+            string[] expected = { "21℃", "22℃", "55℃", "24℃", "25℃", "26℃" };
             bool done = WaitFor(() => Temperatures(form).SequenceEqual(expected), 8000);
-            SetTemperature(form, 2, 22);
+            SetTemperature(form, 3, 23);
 
             Assert.True(done, string.Join(" ", Temperatures(form)));
+            // Board 3 is row 1, column 3: the row-and-column grid labels it so.
+            DataGridViewCellCollection board3 = Get<DataGridView>(form, "dgTemperature").Rows[2].Cells;
+            if (cmdType == CmdType.ComposeBoardId)
+                Assert.Equal(new object[] { 1, 3 }, new[] { board3[0].Value, board3[1].Value });
+        }
+
+        [Fact]
+        public void ReplyThatComesAsTheTimeoutFiresMovesThePollOnOnce()
+        {
+            SysConfigManager.Row = 1;
+            SysConfigManager.Col = 2;
+            SetWall(1, 2);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            form.Show();
+            Assert.True(WaitFor(() => Temperatures(form)[0] == "21℃", 2000));
+
+            // The timeout fires while board 1's reply is being handled.
+            typeof(TemperatureForm).GetMethod("m_CmdTimeOutTimer_Elapsed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { null, null });
+            WaitFor(() => false, 1500);
+
+            Assert.Equal(new[] {
+                Frame(0xAA, 0xBB, 0x02, 1, 0x21, 0x01, 0x55, 0x55, 0x55, 0x55, 0x55),
+                Frame(0xAA, 0xBB, 0x02, 2, 0x21, 0x01, 0x55, 0x55, 0x55, 0x55, 0x55) }, Log());
+        }
+
+        [Fact]
+        public void GarbledReplyIsReportedAndThePollMovesOn()
+        {
+            // Boards 2 and 3 are off the stand-in's wall and never answer.
+            SysConfigManager.Row = 1;
+            SysConfigManager.Col = 3;
+            SetWall(1, 1);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            form.Show();
+            Assert.True(WaitFor(() => Log().Count == 2, 2000));
+
+            var messages = Answering(() => form.HandlerData(new byte[] { 0xAA, 0xBB, 0x02 }));
+
+            Assert.Equal(new[] { "数据传输出错，无法获取当前显示屏温度" }, messages);
+            Assert.Equal(3, Log().Count);
         }
 
         [Fact]
@@ -140,8 +181,10 @@ namespace MultiPanleManager.Tests
             m_sender.CurPortName = "";
 
             var messages = Answering(() => Click(Get<Control>(form, "btnApplyFan")));
+            // The window opens and closes all the same, its first poll refused.
+            messages.AddRange(Answering(() => { form.Show(); form.Close(); }));
 
-            Assert.Equal(new[] { "串口不能为空，请先选择一个串口打开" }, messages);
+            Assert.Equal(new[] { "串口不能为空，请先选择一个串口打开", "串口不能为空，请先选择一个串口打开" }, messages);
             Assert.Empty(Log());
         }
     }

@@ -30,6 +30,7 @@ namespace MultiPanleManager.Matrix
             foreach (MatrixProvider item in m_providerList)
             {
                 item.SetMatrixConfig(conf);
+                item.UpdateDatas();
             }
             // The index from the config is taken without a range check, unlike
             // ChangeCurrentMatrixProvider. An index outside 0-5 makes CurrentMatrixProvider throw.

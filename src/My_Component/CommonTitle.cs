@@ -105,6 +105,7 @@ namespace MultiPanleManager.My_Component
             TextFormatFlags style = TextFormatFlags.VerticalCenter;
             System.Drawing.Font font = new System.Drawing.Font("宋体", 9F);
             TextRenderer.DrawText(e.Graphics, m_titleText, font, rect, Color.White, style);
+            font.Dispose();
         }
         #endregion
 

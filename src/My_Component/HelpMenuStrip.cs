@@ -54,6 +54,7 @@ namespace MultiPanleManager.My_Component
             aboutForm.StartPosition = FormStartPosition.CenterParent;
             // Modal, owned by this control, so the caller is blocked until the dialog closes.
             aboutForm.ShowDialog(this);
+            aboutForm.Dispose();
         }
 
         private void btnLanguage_MouseDown(object sender, MouseEventArgs e)
@@ -131,6 +132,7 @@ namespace MultiPanleManager.My_Component
                 brush, 
                 btnLanguage.ClientRectangle, 
                 SysConfigManager.DefaultStringFormat);
+            f.Dispose();
         }
 
         private void btnAbout_Paint(object sender, PaintEventArgs e)
@@ -142,6 +144,8 @@ namespace MultiPanleManager.My_Component
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
             e.Graphics.DrawString(Language.getLanResource().getAbout(), f, brush, btnAbout.ClientRectangle, sf);
+            f.Dispose();
+            sf.Dispose();
         }
 
         public void HideChildMenuItem()
@@ -167,6 +171,8 @@ namespace MultiPanleManager.My_Component
             {
                 components.Dispose();
             }
+            if (disposing)
+                brush.Dispose();
             base.Dispose(disposing);
         }
 

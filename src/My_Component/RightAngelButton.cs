@@ -85,6 +85,7 @@ namespace MultiPanleManager.My_Component
             // size would clip the right and bottom edges.
             Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);
             e.Graphics.DrawRectangle(pen, rect);
+            pen.Dispose();
         }
 
         private void drawBackground(PaintEventArgs e)
@@ -124,6 +125,7 @@ namespace MultiPanleManager.My_Component
             rect.Height = Height - rect.Y;
             rect.Width = Width - rect.X;
             e.Graphics.DrawString(m_buttonText, font, textBrush, rect, SysConfigManager.DefaultStringFormat);
+            textBrush.Dispose();
         }
 
         private void RightAngelButton_MouseDown(object sender, MouseEventArgs e)

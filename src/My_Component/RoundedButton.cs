@@ -105,6 +105,8 @@ namespace MultiPanleManager.My_Component
             format.Alignment = StringAlignment.Near;
             format.LineAlignment = StringAlignment.Center;
             e.Graphics.DrawString(m_buttonText, font, brush, rect, format);
+            brush.Dispose();
+            format.Dispose();
         }
 
         private void drawIcon(PaintEventArgs e)
@@ -140,6 +142,7 @@ namespace MultiPanleManager.My_Component
             Rectangle rect = new Rectangle(0, 0, this.Width - 2, this.Height - 2);
             SolidBrush brush = new SolidBrush(Parent.BackColor);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
 
             Image background;
             if (m_isSelected == true)

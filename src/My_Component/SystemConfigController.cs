@@ -71,6 +71,7 @@ namespace MultiPanleManager.My_Component
             TemperatureForm form = new TemperatureForm(m_conHandler, m_cmdSender);
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void btnBoardAssign_Click(object sender, EventArgs e)
@@ -78,6 +79,7 @@ namespace MultiPanleManager.My_Component
             BoardAssign form = new BoardAssign(m_cmdSender);
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void btnArgAdjust_Click(object sender, EventArgs e)
@@ -89,12 +91,14 @@ namespace MultiPanleManager.My_Component
                 Form_CSTZ form = new Form_CSTZ(m_cmdSender);
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.ShowDialog(this);
+                form.Dispose();
             }
             else
             {
                 ParamAdjustForm form = new ParamAdjustForm(m_cmdSender);
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.ShowDialog(this);
+                form.Dispose();
             }
         }
 
@@ -106,6 +110,7 @@ namespace MultiPanleManager.My_Component
             CommuConfigForm form = new CommuConfigForm(m_cmdSender);
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog(this);
+            form.Dispose();
             // Listeners hear only about a real model change, not about every visit to the dialog.
             if (!curModel.Equals(m_cmdSender.CurModel))
             {
@@ -138,11 +143,10 @@ namespace MultiPanleManager.My_Component
         {
             SysConfig sysConfig = new SysConfig();
             sysConfig.StartPosition = FormStartPosition.CenterParent;
-            sysConfig.ShowDialog(this);
-           
-                // Runs whether the dialog was confirmed or cancelled, so panel signal types are
-                // cleared either way.
+            // Only a confirmed new wall size clears the panel signal types.
+            if (sysConfig.ShowDialog(this) == DialogResult.OK)
                 m_conHandler.ClearPanelsSingalType();
+            sysConfig.Dispose();
             
             m_conHandler.Repaint();
         }

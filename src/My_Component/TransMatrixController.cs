@@ -350,6 +350,7 @@ namespace MultiPanleManager.My_Component
                     this.dataGridView1.Rows[index].Cells[1].Value = i.ToString();
                 }
             }
+            form.Dispose();
         }
 
         private void panelCommonButton1_Click(object sender, EventArgs e)
