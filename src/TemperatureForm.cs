@@ -576,10 +576,8 @@ namespace MultiPanleManager
                 // This pause sits between a reply and the next request, and it blocks whatever
                 // thread delivered the reply.
                 Thread.Sleep(CMDDELAY);
-                SendNextTemp();
             }
-            else
-                SendNextTemp();
+            SendNextTemp();
         }
 
         private void TemperatureForm_FormClosing(object sender, FormClosingEventArgs e)
