@@ -32,6 +32,7 @@ namespace MultiPanleManager
         private Label hLabel;
         private int m_timeoutBoardId = -2;
         private readonly object m_pollLock = new object();
+        private bool m_isClosed = false;
         private IPanelInfo m_panelInfo;
         private ICmdSender m_cmdSender;
 
@@ -516,19 +517,24 @@ namespace MultiPanleManager
         /// </summary>
         private void SendNextTemp()
         {
-            m_CmdTimeOutTimer.Enabled = true;
-            m_nextBoard++;
-            // This marks the board now in flight, so the timeout handler only skips a board whose
-            // request is still unanswered.
-            m_timeoutBoardId = m_nextBoard;
-            if (m_nextBoard <= SysConfigManager.Row * SysConfigManager.Col)
+            lock (m_pollLock)
             {
-                m_cmdSender.SendCmdDirectly(GetTempCode());
-            }
-            else 
-            {
-                m_nextBoard = -1;
-                m_CmdTimeOutTimer.Enabled = false;
+                // A closed window asks no more boards, not even for a reply it was still handling.
+                if (m_isClosed) return;
+                m_CmdTimeOutTimer.Enabled = true;
+                m_nextBoard++;
+                // This marks the board now in flight, so the timeout handler only skips a board whose
+                // request is still unanswered.
+                m_timeoutBoardId = m_nextBoard;
+                if (m_nextBoard <= SysConfigManager.Row * SysConfigManager.Col)
+                {
+                    m_cmdSender.SendCmdDirectly(GetTempCode());
+                }
+                else 
+                {
+                    m_nextBoard = -1;
+                    m_CmdTimeOutTimer.Enabled = false;
+                }
             }
         }
 
@@ -583,7 +589,8 @@ namespace MultiPanleManager
         private void TemperatureForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Detaching the reply handler here stops replies from reaching this form after it
-            // closes.
+            // closes, and the poll stops for good.
+            lock (m_pollLock) { m_isClosed = true; }
             this.m_timer.Close();
             m_cmdSender.SetReceiveDataHandler(null);
             this.m_CmdTimeOutTimer.Close();

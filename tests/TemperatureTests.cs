@@ -26,8 +26,8 @@ namespace MultiPanleManager.Tests
         }
 
         /// <summary>
-        /// Closing the window stops its polling; a reply still being handled pauses 350 ms before
-        /// it asks the next board, and is let finish before the next test resets the wall.
+        /// Closing the window stops its polling; a reply still being handled is let finish its
+        /// 350 ms pause before the next test resets the wall.
         /// </summary>
         public override void Dispose()
         {
@@ -110,6 +110,22 @@ namespace MultiPanleManager.Tests
 
             Assert.Equal(new[] { "数据传输出错，无法获取当前显示屏温度" }, messages);
             Assert.Equal(3, Log().Count);
+        }
+
+        [Fact]
+        public void ClosingTheWindowStopsThePoll()
+        {
+            SysConfigManager.Row = 1;
+            SysConfigManager.Col = 3;
+            SetWall(1, 3);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            form.Show();
+            // The window closes while board 1's reply is still being handled.
+            Assert.True(WaitFor(() => Temperatures(form)[0] == "21℃", 2000));
+            form.Close();
+            WaitFor(() => false, 2500);
+
+            Assert.Single(Log());
         }
 
         [Fact]
