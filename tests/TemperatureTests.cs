@@ -26,6 +26,18 @@ namespace MultiPanleManager.Tests
         }
 
         /// <summary>
+        /// A window for a program wall of rows x cols, with the stand-in's wall wallRows x wallCols
+        /// behind COM1.
+        /// </summary>
+        private TemperatureForm NewForm(CmdType cmdType, int rows, int cols, int wallRows, int wallCols)
+        {
+            SysConfigManager.Row = rows;
+            SysConfigManager.Col = cols;
+            SetWall(wallRows, wallCols);
+            return NewForm(cmdType);
+        }
+
+        /// <summary>
         /// Closing the window stops its polling; a reply still being handled is let finish its
         /// 350 ms pause before the next test resets the wall.
         /// </summary>
@@ -57,10 +69,7 @@ namespace MultiPanleManager.Tests
         [InlineData(CmdType.ComposeBoardId)]
         public void EveryBoardsRowShowsItsTemperature(CmdType cmdType)
         {
-            SysConfigManager.Row = 2;
-            SysConfigManager.Col = 3;
-            SetWall(2, 3);
-            TemperatureForm form = NewForm(cmdType);
+            TemperatureForm form = NewForm(cmdType, 2, 3, 2, 3);
             SetTemperature(form, 3, 55);
 
             form.Show();
@@ -78,10 +87,7 @@ namespace MultiPanleManager.Tests
         [Fact]
         public void ReplyThatComesAsTheTimeoutFiresMovesThePollOnOnce()
         {
-            SysConfigManager.Row = 1;
-            SysConfigManager.Col = 2;
-            SetWall(1, 2);
-            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId, 1, 2, 1, 2);
             form.Show();
             Assert.True(WaitFor(() => Temperatures(form)[0] == "21℃", 2000));
 
@@ -99,10 +105,7 @@ namespace MultiPanleManager.Tests
         public void GarbledReplyIsReportedAndThePollMovesOn()
         {
             // Boards 2 and 3 are off the stand-in's wall and never answer.
-            SysConfigManager.Row = 1;
-            SysConfigManager.Col = 3;
-            SetWall(1, 1);
-            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId, 1, 3, 1, 1);
             form.Show();
             Assert.True(WaitFor(() => Log().Count == 2, 2000));
 
@@ -115,10 +118,7 @@ namespace MultiPanleManager.Tests
         [Fact]
         public void ClosingTheWindowStopsThePoll()
         {
-            SysConfigManager.Row = 1;
-            SysConfigManager.Col = 3;
-            SetWall(1, 3);
-            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId, 1, 3, 1, 3);
             form.Show();
             // The window closes while board 1's reply is still being handled.
             Assert.True(WaitFor(() => Temperatures(form)[0] == "21℃", 2000));
@@ -131,10 +131,7 @@ namespace MultiPanleManager.Tests
         [Fact]
         public void DebugBoxShowsThePollWrittenOnItsOwnThread()
         {
-            SysConfigManager.Row = 1;
-            SysConfigManager.Col = 2;
-            SetWall(1, 2);
-            TemperatureForm form = NewForm(CmdType.SingleBoardId);
+            TemperatureForm form = NewForm(CmdType.SingleBoardId, 1, 2, 1, 2);
             TextBox debug = new TextBox { Multiline = true };
             form.Controls.Add(debug);
             Thread owner = Thread.CurrentThread;
@@ -155,10 +152,7 @@ namespace MultiPanleManager.Tests
         {
             // The program's wall is 2 x 2 but the stand-in's is 2 x 1: column 1 is off the wall,
             // and the stand-in numbers its two boards 1 and 2.
-            SysConfigManager.Row = 2;
-            SysConfigManager.Col = 2;
-            SetWall(2, 1);
-            TemperatureForm form = NewForm(CmdType.ComposeBoardId);
+            TemperatureForm form = NewForm(CmdType.ComposeBoardId, 2, 2, 2, 1);
 
             form.Show();
             bool done = WaitFor(() => Log().Count == 4, 5000);
