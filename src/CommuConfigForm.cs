@@ -57,10 +57,10 @@ namespace MultiPanleManager
             // Baud rate always starts at index 0 (9600) rather than reflecting the port's current
             // rate.
             this.cmbBaudRate.SelectedIndex = 0;
-            // Combo indices map to enums by position: 0 means Catenary or M009, anything else
-            // Tions or M019. Reordering designer items breaks this mapping here and in
+            // Combo indices map to enums by position: 0 means SingleBoardId or M009, anything else
+            // ComposeBoardId or M019. Reordering designer items breaks this mapping here and in
             // btnConfirm_Click.
-            this.cmbCmdType.SelectedIndex = m_cmdSender.CurCmdType == CmdType.Catenary ? 0 : 1;
+            this.cmbCmdType.SelectedIndex = m_cmdSender.CurCmdType == CmdType.SingleBoardId ? 0 : 1;
             this.cmbModel.SelectedIndex = m_cmdSender.CurModel == CmdModel.M009 ? 0 : 1;
         }
 
@@ -83,7 +83,7 @@ namespace MultiPanleManager
             if (CheckConfig())
             {
                 m_cmdSender.CurPortName = cbPortList.SelectedItem.ToString();
-                m_cmdSender.CurCmdType = cmbCmdType.SelectedIndex == 0 ? CmdType.Catenary : CmdType.Tions;
+                m_cmdSender.CurCmdType = cmbCmdType.SelectedIndex == 0 ? CmdType.SingleBoardId : CmdType.ComposeBoardId;
                 m_cmdSender.CurModel = cmbModel.SelectedIndex == 0 ? CmdModel.M009 : CmdModel.M019;
                 // The baud rate is parsed from the item text, e.g. "19200" gives 19200, and
                 // applied to the port object returned for the chosen name.
