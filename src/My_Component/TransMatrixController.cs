@@ -164,80 +164,78 @@ namespace MultiPanleManager.My_Component
 
         private void LoadInfo()
         {
-            int inChannelCount = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().InChannelCount;
             int outChannelCount = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().OutChannelCount;
             this.OutCount = outChannelCount;
             MatrixPortConfig.MatrixType matrixPortType = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType;
-            string str5 = Language.isEn() ? "AV Matrix" : "视频矩阵";
+            string matrixTypeName = Language.isEn() ? "AV Matrix" : "视频矩阵";
             // BNC and any unrecognised type share the AV label with the default above, so only
             // VIDEO and DVI change the header.
             if (matrixPortType == MatrixPortConfig.MatrixType.BNC)
             {
-                str5 = Language.isEn() ? "AV Matrix" : "视频矩阵";
+                matrixTypeName = Language.isEn() ? "AV Matrix" : "视频矩阵";
             }
             else if (matrixPortType == MatrixPortConfig.MatrixType.VIDEO)
             {
-                str5 = Language.isEn() ? "VGA Matrix" : "VGA矩阵";
+                matrixTypeName = Language.isEn() ? "VGA Matrix" : "VGA矩阵";
             }
             else if (matrixPortType == MatrixPortConfig.MatrixType.DVI)
             {
-                str5 = Language.isEn() ? "HD Matrix" : "数字矩阵";
+                matrixTypeName = Language.isEn() ? "HD Matrix" : "数字矩阵";
             }
             else
             {
-                str5 = Language.isEn() ? "AV Matrix" : "视频矩阵";
+                matrixTypeName = Language.isEn() ? "AV Matrix" : "视频矩阵";
             }
             // Used as an index into the six protocol names below, so the matrix index must stay in
             // 0..5 and match their order.
-            int num4 = this.m_matrixMgr.CurrentMatrixIndex();
-            List<string> list = new List<string>();
+            int matrixIndex = this.m_matrixMgr.CurrentMatrixIndex();
+            List<string> agreementNames = new List<string>();
             if (Language.isEn())
             {
                 this.pnlScreenAttribute.ButtonText = "Screen Attribute";
-                list.Add("HaiKang");
-                list.Add("ChunZhong");
-                list.Add("XunKong");
-                list.Add("ChuangKai");
-                list.Add("XiaoNiao");
-                list.Add("AnDiRui");
+                agreementNames.Add("HaiKang");
+                agreementNames.Add("ChunZhong");
+                agreementNames.Add("XunKong");
+                agreementNames.Add("ChuangKai");
+                agreementNames.Add("XiaoNiao");
+                agreementNames.Add("AnDiRui");
             }
             else
             {
-                list.Add("海康矩阵协议");
-                list.Add("淳中矩阵协议");
-                list.Add("讯控矩阵协议");
-                list.Add("创凯矩阵协议");
-                list.Add("小鸟矩阵协议");
-                list.Add("安地瑞矩阵协议");
+                agreementNames.Add("海康矩阵协议");
+                agreementNames.Add("淳中矩阵协议");
+                agreementNames.Add("讯控矩阵协议");
+                agreementNames.Add("创凯矩阵协议");
+                agreementNames.Add("小鸟矩阵协议");
+                agreementNames.Add("安地瑞矩阵协议");
             }
             ExportHelper helper = new ExportHelper();
             // Grid rows come from data.xml, not from the matrix's input count, so the two can
             // differ until the config dialog rebuilds the rows.
             helper.Xml2DataGridView(this.dataGridView1, Application.StartupPath + @"\data.xml");
-            this.dataGridView1.Columns[0].HeaderText = str5 + (Language.isEn() ? "（No）" : "(编号)");
-            this.dataGridView1.Columns[1].HeaderText = list[num4] + (Language.isEn() ? "（desc）" : "(描述)");
+            this.dataGridView1.Columns[0].HeaderText = matrixTypeName + (Language.isEn() ? "（No）" : "(编号)");
+            this.dataGridView1.Columns[1].HeaderText = agreementNames[matrixIndex] + (Language.isEn() ? "（desc）" : "(描述)");
         }
 
         private void LoadInfoTree()
         {
-            int num2;
             // A saved tree takes priority over Tree.XML, and both take priority over a generated
             // Row*Col layout.
             if (SysConfigManager.MyTreeViewSave != null)
             {
                 this.treeView1.Nodes.Clear();
-                MyNode node3 = new MyNode();
-                node3.Text = Language.isEn() ? "Group" : "组";
+                MyNode group = new MyNode();
+                group.Text = Language.isEn() ? "Group" : "组";
                 foreach (MyNode current in SysConfigManager.MyTreeViewSave.Nodes[0].Nodes)
                 {
-                    MyNode node2 = new MyNode();
-                    node2.Text = current.Text;
+                    MyNode copy = new MyNode();
+                    copy.Text = current.Text;
                     // Tag is stored as a string because outNO parses it back to a number.
-                    node2.Tag = current.Tag.ToString();
-                    node2.Description = current.Description;
-                    node3.Nodes.Add(node2);
+                    copy.Tag = current.Tag.ToString();
+                    copy.Description = current.Description;
+                    group.Nodes.Add(copy);
                 }
-                this.treeView1.Nodes.Add(node3);
+                this.treeView1.Nodes.Add(group);
             }
             else if (File.Exists(Application.StartupPath + @"\Tree.XML"))
             {
@@ -249,18 +247,18 @@ namespace MultiPanleManager.My_Component
             {
                 // Screens are numbered from 1 in row-major order, so a 2x3 wall yields "1screen"
                 // to "6screen" with tags "1" to "6".
-                int num = SysConfigManager.Row * SysConfigManager.Col;
-                MyNode node = new MyNode();
-                node.Text = Language.isEn() ? "Group" : "组";
-                for (num2 = 1; num2 <= num; num2++)
+                int screenCount = SysConfigManager.Row * SysConfigManager.Col;
+                MyNode group = new MyNode();
+                group.Text = Language.isEn() ? "Group" : "组";
+                for (int screen = 1; screen <= screenCount; screen++)
                 {
-                    MyNode node4 = new MyNode();
-                    node4.Tag = num2.ToString();
-                    node4.Description = "";
-                    node4.Text = num2.ToString() + (Language.isEn() ? "screen" : "号屏");
-                    node.Nodes.Add(node4);
+                    MyNode screenNode = new MyNode();
+                    screenNode.Tag = screen.ToString();
+                    screenNode.Description = "";
+                    screenNode.Text = screen.ToString() + (Language.isEn() ? "screen" : "号屏");
+                    group.Nodes.Add(screenNode);
                 }
-                this.treeView1.Nodes.Add(node);
+                this.treeView1.Nodes.Add(group);
                 TreeHelper.TreeCopy(this.treeView1);
             }
             this.treeView1.ExpandAll();
@@ -283,22 +281,22 @@ namespace MultiPanleManager.My_Component
         private int outNO(string ScreenID)
         {
             // Any screen with no matching node falls back to output 0.
-            int num2 = 0;
-            foreach (MyNode node3 in SysConfigManager.MyTreeViewSave.Nodes[0].Nodes)
+            int output = 0;
+            foreach (MyNode savedNode in SysConfigManager.MyTreeViewSave.Nodes[0].Nodes)
             {
                 MyNode node = new MyNode();
-                node.Text = node3.Text;
-                node.Tag = node3.Tag.ToString();
-                node.Description = node3.Description;
-                string str = Language.isEn() ? "screen" : "号屏";
-                if ((ScreenID + str) == node.Text)
+                node.Text = savedNode.Text;
+                node.Tag = savedNode.Tag.ToString();
+                node.Description = savedNode.Description;
+                string suffix = Language.isEn() ? "screen" : "号屏";
+                if ((ScreenID + suffix) == node.Text)
                 {
                     // A tag of "5" gives output 4.
-                    num2 = Convert.ToInt16(node.Tag.ToString()) - 1;
+                    output = Convert.ToInt16(node.Tag.ToString()) - 1;
                     break;
                 }
             }
-            return num2;
+            return output;
         }
 
         private void TransMatrixController_Load(object sender, EventArgs e)
@@ -336,11 +334,11 @@ namespace MultiPanleManager.My_Component
                 int inChannelCount = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().InChannelCount;
                 int outChannelCount = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().OutChannelCount;
                 this.OutCount = outChannelCount;
-                string text = form.cmbMatrixType.Text;
-                string str2 = form.cmbMatrixAgreement.Text;
+                string matrixTypeName = form.cmbMatrixType.Text;
+                string agreementName = form.cmbMatrixAgreement.Text;
                 this.dataGridView1.Rows.Clear();
-                this.dataGridView1.Columns[0].HeaderText = text + (Language.isEn() ? "（No）" : "(编号)");
-                this.dataGridView1.Columns[1].HeaderText = str2 + (Language.isEn() ? "（desc）" : "(描述)");
+                this.dataGridView1.Columns[0].HeaderText = matrixTypeName + (Language.isEn() ? "（No）" : "(编号)");
+                this.dataGridView1.Columns[1].HeaderText = agreementName + (Language.isEn() ? "（desc）" : "(描述)");
                 // Rows are numbered 1..InChannelCount, and the number in column 0 is later read
                 // back as the input number.
                 for (int i = 1; i <= inChannelCount; i++)
@@ -355,27 +353,27 @@ namespace MultiPanleManager.My_Component
 
         private void panelCommonButton1_Click(object sender, EventArgs e)
         {
-            Form_PSet set = new Form_PSet();
-            set.Init(this.m_cmdSender, SysConfigManager.matrixConfig);
-            set.ShowDialog();
-            if (set.IsOK)
+            Form_PSet form = new Form_PSet();
+            form.Init(this.m_cmdSender, SysConfigManager.matrixConfig);
+            form.ShowDialog();
+            if (form.IsOK)
             {
                 // The enum member name is parsed into EnumSingalSrc, so both enums must have
                 // members with the same names or Enum.Parse throws.
-                string str = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType.ToString();
-                if (str != "")
+                string portType = this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType.ToString();
+                if (portType != "")
                 {
                     if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.BNC)
                     {
-                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), str));
+                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), portType));
                     }
                     else if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.DVI)
                     {
-                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), str));
+                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), portType));
                     }
                     else if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.VIDEO)
                     {
-                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), str));
+                        this.m_conHandler.SetPanelsSingalType(this.m_conHandler.GetSelectedRange(), (EnumSingalSrc) Enum.Parse(typeof(EnumSingalSrc), portType));
                     }
                     // Repaint runs only when the type string is non-empty, after any signal type
                     // change.
@@ -398,34 +396,29 @@ namespace MultiPanleManager.My_Component
                 this.LoadInfoTree();
                 MatrixProvider provider = this.m_matrixMgr.CurrentMatrixProvider();
                 // Column 0 holds a 1-based input number, so input "3" selects list index 2.
-                int num = Convert.ToInt16(this.dataGridView1.SelectedRows[0].Cells[0].Value);
-                num--;
+                int inputIndex = Convert.ToInt16(this.dataGridView1.SelectedRows[0].Cells[0].Value);
+                inputIndex--;
                 int rowFrom = this.m_conHandler.GetSelectedRange().rowFrom;
                 int colFrom = this.m_conHandler.GetSelectedRange().colFrom;
                 int rowTo = this.m_conHandler.GetSelectedRange().rowTo;
                 int colTo = this.m_conHandler.GetSelectedRange().colTo;
-                List<int> list5 = new List<int>();
+                List<int> outputs = new List<int>();
                 for (int i = rowFrom; i <= rowTo; i++)
                 {
                     for (int j = colFrom; j <= colTo; j++)
                     {
-                        SelectCells cells2 = new SelectCells();
-                        cells2.Row = i;
-                        cells2.Col = j;
-                        // Row-major index from the 0-based cell; with Col = 4, cell (1,2) gives 6,
-                        // which is screen 7.
-                        int num5 = (i * SysConfigManager.Col) + j;
-                        int num6 = num5 + 1;
-                        int num7 = this.outNO(num6.ToString());
-                        list5.Add(num7);
+                        // Screens are numbered row by row from 1; with Col = 4, the 0-based cell
+                        // (1,2) is screen 7.
+                        int screen = (i * SysConfigManager.Col) + j + 1;
+                        outputs.Add(this.outNO(screen.ToString()));
                     }
                 }
                 if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.BNC)
                 {
-                    MatrixData data = provider.GetVGAInDataList()[num];
-                    for (int k = 0; k < list5.Count; k++)
+                    MatrixData inputData = provider.GetVGAInDataList()[inputIndex];
+                    for (int k = 0; k < outputs.Count; k++)
                     {
-                        provider.SwitchVGA(data, list5[k]);
+                        provider.SwitchVGA(inputData, outputs[k]);
                         // One switch command is sent per screen, with a 200 ms pause between them;
                         // on the UI thread this blocks the form for 200 ms per screen.
                         Thread.Sleep(200);
@@ -433,19 +426,19 @@ namespace MultiPanleManager.My_Component
                 }
                 else if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.DVI)
                 {
-                    MatrixData data3 = provider.GetDVIInDataList()[num];
-                    for (int m = 0; m < list5.Count; m++)
+                    MatrixData inputData = provider.GetDVIInDataList()[inputIndex];
+                    for (int m = 0; m < outputs.Count; m++)
                     {
-                        provider.SwitchDVI(data3, list5[m]);
+                        provider.SwitchDVI(inputData, outputs[m]);
                         Thread.Sleep(200);
                     }
                 }
                 else if (this.m_matrixMgr.CurrentMatrixProvider().GetMatrixConfig().MatrixPortType == MatrixPortConfig.MatrixType.VIDEO)
                 {
-                    MatrixData data2 = provider.GetVideoInDataList()[num];
-                    for (int n = 0; n < list5.Count; n++)
+                    MatrixData inputData = provider.GetVideoInDataList()[inputIndex];
+                    for (int n = 0; n < outputs.Count; n++)
                     {
-                        provider.SwitchVideo(data2, list5[n]);
+                        provider.SwitchVideo(inputData, outputs[n]);
                         Thread.Sleep(200);
                     }
                 }
