@@ -45,7 +45,7 @@ namespace MultiPanleManager
         {
             // The grid starts 20 pixels below the top; a y inside that band goes negative, passes
             // the first check and lands on row 0.
-            y -= 20;
+            y -= ControlPanelHandler.ROWHEADER;
             for (int i = 0; i < m_panelInfo.GetRowCount(); i ++ )
             {
                 y -= m_panelInfo.GetRowHeight();
@@ -61,7 +61,7 @@ namespace MultiPanleManager
         private int GetColByX(int x)
         {
             // Columns start 30 pixels from the left, the same way rows start 20 down.
-            x -= 30;
+            x -= ControlPanelHandler.COLHEADER;
             for(int i =0 ; i<m_panelInfo.GetColCount();i++)
             {
                 x-=m_panelInfo.GetColWidth();

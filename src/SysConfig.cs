@@ -43,14 +43,14 @@ namespace MultiPanleManager
             // The spinners' Maximum is also 15, so this check only fires if that limit and this
             // one drift apart.
             int nRow = (int)numRow.Value;
-            if (nRow > 15)
+            if (nRow > SysConfigManager.MAXROW)
             {
                 MessageBox.Show("您输入的行数超过最大行数25，请重新输入。");
                 numRow.Focus();
                 return;
             }
             int nCol = (int)numCol.Value;
-            if (nCol > 15)
+            if (nCol > SysConfigManager.MAXCOL)
             {
                 MessageBox.Show("您输入的列数超过最大列数25，请重新输入。");
                 numCol.Focus();

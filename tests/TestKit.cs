@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MultiPanleManager.ControlPanelHandler;
 
 // The program keeps its state in statics (wall size, language, the stand-in wall), so tests run
 // one at a time.
@@ -127,11 +128,11 @@ namespace MultiPanleManager.Tests
         /// </summary>
         protected static void Drag(PictureBox wall, int rowFrom, int colFrom, int rowTo, int colTo)
         {
-            int colWidth = (wall.Width - 30) / SysConfigManager.Col;
-            int rowHeight = (wall.Height - 20) / SysConfigManager.Row;
-            MouseDown(wall, 30 + colFrom * colWidth + colWidth / 2, 20 + rowFrom * rowHeight + rowHeight / 2);
-            MouseMove(wall, 30 + colTo * colWidth + colWidth / 2, 20 + rowTo * rowHeight + rowHeight / 2);
-            MouseUp(wall, 30 + colTo * colWidth + colWidth / 2, 20 + rowTo * rowHeight + rowHeight / 2);
+            int colWidth = (wall.Width - COLHEADER) / SysConfigManager.Col;
+            int rowHeight = (wall.Height - ROWHEADER) / SysConfigManager.Row;
+            MouseDown(wall, COLHEADER + colFrom * colWidth + colWidth / 2, ROWHEADER + rowFrom * rowHeight + rowHeight / 2);
+            MouseMove(wall, COLHEADER + colTo * colWidth + colWidth / 2, ROWHEADER + rowTo * rowHeight + rowHeight / 2);
+            MouseUp(wall, COLHEADER + colTo * colWidth + colWidth / 2, ROWHEADER + rowTo * rowHeight + rowHeight / 2);
         }
 
         /// <summary>
