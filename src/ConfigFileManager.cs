@@ -109,7 +109,7 @@ namespace MultiPanleManager
                     xe.AppendChild(matrixNode);
                 }
 
-                xmlDoc.Save("MultiControllerconfig.ini");
+                xmlDoc.Save(SysConfigManager.CONFIG_FILE_NAME);
 
                 return true;
             }
@@ -152,7 +152,7 @@ namespace MultiPanleManager
 
         public static ConfigParams ReadConfig()
         {
-            if (!File.Exists("MultiControllerconfig.ini"))
+            if (!File.Exists(SysConfigManager.CONFIG_FILE_NAME))
             {
                 Console.WriteLine("配置文件不存在");
                 return null;
@@ -163,7 +163,7 @@ namespace MultiPanleManager
             #region 基本配置信息
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load("MultiControllerconfig.ini");
+            xmlDoc.Load(SysConfigManager.CONFIG_FILE_NAME);
 
             XmlElement xe = (XmlElement)xmlDoc.SelectSingleNode(SYSCONFIG);
             if (!xe.HasAttribute(VERSION))

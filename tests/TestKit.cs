@@ -30,7 +30,7 @@ namespace MultiPanleManager.Tests
             Language.setLan(LAN.CN);
             SetWall(5, 5);
             File.Delete("serial.log");
-            File.Delete("MultiControllerconfig.ini");
+            File.Delete(SysConfigManager.CONFIG_FILE_NAME);
             // The matrix panel reads data.xml beside the program; under the test host that is
             // the host's folder.
             string dataXml = Path.Combine(Application.StartupPath, "data.xml");
