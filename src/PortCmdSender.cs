@@ -712,7 +712,7 @@ namespace MultiPanleManager
             // port is not opened here, and the receive handler is attached only once, at creation.
             if (m_portDic.ContainsKey(portName))
             {
-                port = (SerialPort)m_portDic[portName];
+                port = m_portDic[portName];
             }
             else
             {

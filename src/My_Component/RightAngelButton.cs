@@ -80,7 +80,7 @@ namespace MultiPanleManager.My_Component
 
         private void drawBorder(PaintEventArgs e)
         {
-            Pen pen = new Pen(Color.FromArgb(125, 125, 125), (float)1);
+            Pen pen = new Pen(Color.FromArgb(125, 125, 125), 1);
             // Width - 1 and Height - 1 keep the one-pixel line inside the client area; the full
             // size would clip the right and bottom edges.
             Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);

@@ -97,7 +97,7 @@ namespace MultiPanleManager.My_Component
             Rectangle rect = new Rectangle();
             // The text starts 60 pixels to the right of the icon's left edge, so on a
             // 114-pixel-wide button it starts at 60 + 31 = 91.
-            rect.X = 60 + (int)((double)this.Width * 0.28);
+            rect.X = 60 + (int)(this.Width * 0.28);
             rect.Y = 0;
             rect.Height = this.Height;
             rect.Width = this.Width - rect.X;
