@@ -152,18 +152,19 @@ namespace MultiPanleManager
                 bCmd[bCmd.Length - 1] = PortCmdSender.GetCheckCode(bCmd);
             }
 
-            // A full-wall selection, or any command type other than 0, goes out as a single
-            // command; the per-panel loop runs only for type 0 with a partial selection.
-            if (m_cmdSender.CurCmdType == (CmdType)0 && !isAllSpilt)
+            // A full-wall selection, or any command type other than SingleBoardId, goes out as a
+            // single command; the per-panel loop runs only for SingleBoardId with a partial
+            // selection.
+            if (m_cmdSender.CurCmdType == CmdType.SingleBoardId && !isAllSpilt)
             {
                 for (int i = range.rowFrom; i <= range.rowTo; i++)
                 {
                     for (int j = range.colFrom; j <= range.colTo; j++)
                     {
-                        // In CmdType 0 mode a partial selection is sent one panel at a time: byte
-                        // 3 becomes the 1-based panel number in row-major order, e.g. row 1, col 2
-                        // on a 4-column wall gives 1*4+2+1 = 7. The check code must be recomputed
-                        // after each change.
+                        // In SingleBoardId mode a partial selection is sent one panel at a time:
+                        // byte 3 becomes the 1-based panel number in row-major order, e.g. row 1,
+                        // col 2 on a 4-column wall gives 1*4+2+1 = 7. The check code must be
+                        // recomputed after each change.
                         bCmd[3] = (byte)(i * SysConfigManager.Col + j + 1);
                         bCmd[bCmd.Length - 1] = PortCmdSender.GetCheckCode(bCmd);
                         m_cmdSender.SendCmdDirectly(bCmd);
