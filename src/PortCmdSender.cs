@@ -882,10 +882,8 @@ namespace MultiPanleManager
             if (handler == null)
             {
                 // Removing the handler also drops any unread input, so stale bytes are not given
-                // to the next handler. A port that is not chosen or not open holds no input.
-                SerialPort port = GetPortByName(m_curPortName);
-                if (port != null && port.IsOpen)
-                    port.DiscardInBuffer();
+                // to the next handler.
+                ClearBufferData();
             }
         }
         /// <summary>
@@ -893,6 +891,7 @@ namespace MultiPanleManager
         /// </summary>
         public void ClearBufferData()
         {
+            // A port that is not chosen or not open holds no input.
             SerialPort port = GetPortByName(m_curPortName);
             if (port != null && port.IsOpen)
                 port.DiscardInBuffer();
