@@ -75,12 +75,13 @@ namespace MultiPanleManager
         public void EnterLogic(int x, int y)
         {
             // A press past the last row or column misses the grid and starts no selection.
-            if (GetRowByY(y) == -1 || GetColByX(x) == -1)
+            Cell hitCell = GetHitCell(x, y);
+            if (hitCell.row == -1 || hitCell.col == -1)
                 return;
             m_isInLogic = true;
 
-            m_startCell.row = m_curCell.row = GetRowByY(y);
-            m_startCell.col = m_curCell.col = GetColByX(x);
+            m_startCell.row = m_curCell.row = hitCell.row;
+            m_startCell.col = m_curCell.col = hitCell.col;
 
             resetSelectedRange();
         }
